@@ -10,7 +10,6 @@ using ObroVan.AssetTracking.Db;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
-using ObroVan.AssetTracking.AI;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using ObroVan.Common;
@@ -111,7 +110,7 @@ namespace ObroVan.AssetTracking
                 }
                 catch
                 {
-                    return "http";
+                    return "http://";
                 }
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Microsoft.Expression.Drawing;
 
 namespace ObroVan.AssetTracking {
     /// <summary>

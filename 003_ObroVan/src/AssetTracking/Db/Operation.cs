@@ -69,7 +69,7 @@ namespace ObroVan.AssetTracking.Db
 
         /// <summary>
         /// Logs to the event log under the fixed source "Traking", passing UserName as the class
-        /// name, then fills a bug record.
+        /// name, then adds a bug record to the local database's AppBugLog.
         /// </summary>
         public static void AddSystemBug(Exception ex , string MethodName,string AppName ,string UserName)
         {
@@ -109,6 +109,11 @@ namespace ObroVan.AssetTracking.Db
                     Bug.AppName = AppName;
 
 
+                }
+                using (ObroVanAlarmEntities Context = new ObroVanAlarmEntities())
+                {
+                    Context.AppBugLog.Add(Bug);
+                    Context.SaveChanges();
                 }
             }
             catch { }
