@@ -82,7 +82,7 @@ namespace ObroVan.AssetTracking.Model
             catch (Exception ex)
             {
                 App.ServerIsConnected = false;
-                Operation.AddSystemBug(ex, this.GetType().Name + ".Connect", "ObroVan.AssetTracking", App.UserName);
+                Operation.AddSystemBug(ex, "MainModel.Connect", "ObroVan.AssetTracking", App.UserName);
             }
             IsLoading = false;
         }
