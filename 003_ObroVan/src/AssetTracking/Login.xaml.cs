@@ -33,6 +33,8 @@ namespace ObroVan.AssetTracking
                     Close();
                 });
             }
+            if (e.PropertyName == "ErrorMsg" && !string.IsNullOrEmpty(Model.ErrorMsg))
+                Model.ShowErrorMsg = Visibility.Visible;
         }
 
         private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
@@ -51,8 +53,7 @@ namespace ObroVan.AssetTracking
             Model.ShowValidatePassword = ShowErrors("Password", PasswordError);
             if (Model.HasErrors)
                 return;
-            if (!await Model.Login())
-                Model.ShowErrorMsg = Visibility.Visible;
+            await Model.Login();
         }
 
         private async void OffLine_Click(object sender, RoutedEventArgs e)
