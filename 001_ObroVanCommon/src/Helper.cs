@@ -59,9 +59,10 @@ public static class Helper
                     }
                 }
 
-                // Drops the trailing separator. Empty input makes Length - 1 equal -1, Remove
-                // throws, and the catch returns an empty string.
-                newTagid = newTagid.Remove(newTagid.Length - 1, 1);
+                // Drops the trailing separator, which is there only when the length is a multiple
+                // of four.
+                if (newTagid.EndsWith(" "))
+                    newTagid = newTagid.Remove(newTagid.Length - 1, 1);
                 // Remove counts the group spaces, so 13 drops three groups and their spaces, 12
                 // drops "0000 0000 00" and leaves the last group's final two characters, and 8
                 // drops two groups. Only the first matching prefix is removed.

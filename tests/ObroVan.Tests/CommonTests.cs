@@ -14,6 +14,7 @@ namespace ObroVan.Tests
         public void FormatTag4D_GroupsPassiveIdsInFoursAndStripsKnownPrefix()
         {
             Assert.Equal("AB12 CD34", Helper.FormatTag4D("AB12CD34"));
+            Assert.Equal("AB12 CD3", Helper.FormatTag4D("AB12CD3"));
             Assert.Equal("A0 1234 5678", Helper.FormatTag4D("0000000000A012345678"));
             Assert.Equal("A0 1234 5678", Helper.FormatTag4D("0000 0000 00A0 1234 5678"));
         }
