@@ -33,7 +33,7 @@ namespace ObroVan.AssetTracking
         {
             if (value is double)
             {
-                return (double)value;
+                return -(double)value;
             }
 
             return value;

@@ -1,3 +1,4 @@
+using ObroVan.AssetTracking.Db;
 using ObroVan.AssetTracking.Model;
 using System;
 using System.Windows;
@@ -27,7 +28,10 @@ namespace ObroVan.AssetTracking {
                     MainModel.CloseAlarm(liste.AlarmID, liste.LocationID);
                 }
             }
-            catch { }
+            catch (Exception ex) {
+                Operation.AddSystemBug(ex, "item_borderControl.CloseButton_btn_CloseButtonClick", "ObroVan.AssetTracking", App.UserName);
+                new myMessageBox(false, "حدث خطأ عند غلق الأنذار").ShowDialog();
+            }
         }
     }
 }

@@ -26,12 +26,14 @@ namespace ObroVan.AssetTracking.Model
         }
         #region INotifyDataErrorInfo members
         /// <summary>
-        /// Returns null when the property has no recorded errors.
+        /// Returns null when the property has no recorded errors, and for a null name, as no
+        /// entity-level errors are kept.
         /// </summary>
         public System.Collections.IEnumerable GetErrors(string propertyName)
         {
-            List<string> errorsForName;
-            _errors.TryGetValue(propertyName, out errorsForName);
+            List<string> errorsForName = null;
+            if (propertyName != null)
+                _errors.TryGetValue(propertyName, out errorsForName);
             return errorsForName;
         }
         public bool HasErrors

@@ -18,14 +18,13 @@ namespace ObroVan.AssetTracking.Model
             else return value;
         }
         /// <summary>
-        /// Returns the value as received, so a negated source is not negated back; 5.0 converts to
-        /// -5.0 and -5.0 converts back to -5.0.
+        /// Negates back, so 5.0 converts to -5.0 and -5.0 converts back to 5.0.
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             if (value is double)
             {
-                return (double)value;
+                return -(double)value;
             }
             else return value;
         }        

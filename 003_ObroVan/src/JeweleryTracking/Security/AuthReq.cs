@@ -46,8 +46,8 @@ namespace ObroVan.JeweleryTracking.Security
 
         public object BeforeSendRequest(ref Message request, IClientChannel channel)
         {
-            Guid token= Guid.NewGuid();
-            MessageHeader<Guid> myAppToken = new MessageHeader<Guid>(token);
+            string token= ObroVan.AssetTracking.App.UserToken;
+            MessageHeader<string> myAppToken = new MessageHeader<string>(token);
 
 
             MessageHeader header = myAppToken.GetUntypedHeader("token", "ObroVan.Web");
