@@ -275,13 +275,11 @@ namespace ObroVan.AssetTracking.Model
                         var Setting = Context.AppSetting.FirstOrDefault();
                         if (Setting != null)
                         {
-                            var LocalServerIP = Setting.ServerIP;
-                            App.ServerIP = LocalServerIP;
-                            ServerIP = LocalServerIP;
+                            App.ServerIP = Setting.ServerIP;
+                            ServerIP = Setting.ServerIP;
 
-                            var LocalAppName = Setting.AppName;
-                            App.AppName = LocalAppName;
-                            AppName = LocalAppName;
+                            App.AppName = Setting.AppName;
+                            AppName = Setting.AppName;
                             App.PoSID = Setting.PoSID.HasValue ? Setting.PoSID.Value : 0;
                             App.LocationID = Setting.LocationID.HasValue ? Setting.LocationID.Value : 0;
                             App.AutoSync = Setting.AutoSync;
@@ -291,12 +289,10 @@ namespace ObroVan.AssetTracking.Model
                         else
                         {
                             Setting = new AppSetting();
-                            var LocalAppName = AppName;
-                            App.AppName = LocalAppName;
-                            Setting.AppName = LocalAppName;
-                            var LocalServerIP = ServerIP;
-                            App.ServerIP = LocalServerIP;
-                            Setting.ServerIP = LocalServerIP;
+                            App.AppName = AppName;
+                            Setting.AppName = AppName;
+                            App.ServerIP = ServerIP;
+                            Setting.ServerIP = ServerIP;
                             Setting.InvoiceStartNum = 0;
                             Setting.InvoiceYear = DateTime.Now.Year;
                             Setting.InvoiceMonth = 1;
@@ -405,10 +401,8 @@ namespace ObroVan.AssetTracking.Model
                                 User.Token = RemmberMe ? LoginResult.Token : "";
                                 User.LastloginDate = DateTime.Now;
 
-                                var LocalAppName = Setting.AppName = AppName;
-                                App.AppName = LocalAppName;
-                                var LocalServerIP = Setting.ServerIP = ServerIP;
-                                App.ServerIP = LocalServerIP;
+                                App.AppName = Setting.AppName = AppName;
+                                App.ServerIP = Setting.ServerIP = ServerIP;
                                 if (Setting.AppSettingID == 0) Context.AppSetting.Add(Setting);
                                 if (IsNew) Context.AppUser.Add(User);
                                 await Context.SaveChangesAsync();
