@@ -23,7 +23,7 @@ namespace ObroVan.Common
 
 				// Width over height. For example, 2048x1536 gives 1.333, so the new height is 512
 				// / 1.333 = 384.
-				float scale = (float)imgWidth / (float)imgHigh;
+				float scale = (float)imgWidth / imgHigh;
 
 				int resizeWidth = 512;
 
@@ -75,7 +75,7 @@ namespace ObroVan.Common
 				int imgWidth = Mbitmap.Width;
 				int imgHigh = Mbitmap.Height;
 
-				float scale = (float)imgWidth / (float)imgHigh;
+				float scale = (float)imgWidth / imgHigh;
 
 				int resizeWidth = 512;
 

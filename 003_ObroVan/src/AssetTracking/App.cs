@@ -75,8 +75,8 @@ namespace ObroVan.AssetTracking
                 using (ObroVanAlarmEntities aridirEntities = new ObroVanAlarmEntities())
                 {
                     var ast = aridirEntities.AppSetting.SingleOrDefault();
-                    ast.LocationID =   (LocationID = _LocationID); 
-                    ast.PoSID =  (PoSID = _PoSID);
+                    ast.LocationID = LocationID = _LocationID;
+                    ast.PoSID = PoSID = _PoSID;
                     aridirEntities.SaveChanges();
                 }
             }

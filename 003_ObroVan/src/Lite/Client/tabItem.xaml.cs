@@ -154,7 +154,7 @@ namespace ObroVan.Lite.Client
 				{
 					VisualStateManager.GoToState(this, "MouseLeave", useTransitions: true);
 				}
-				_Selected = (_IsSelected = value);
+				_Selected = _IsSelected = value;
 			}
 		}
 
